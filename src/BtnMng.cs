@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// ボタンの管理(まだメンバーは使われていない)
+/// </summary>
+public class BtnMng : MonoBehaviour
+{
+}
