@@ -211,6 +211,18 @@ public class GamePropertyMng : MonoBehaviour
 	#endregion
 	#endregion
 	
+	//初期化(同じオブジェクトのPPMngからLvを読み、表と壁の座標をセット)
+	void Awake()
+	{
+		gcPP = GetComponent<PPMng>();
+		gcPP.getPPNowLv();
+		getNextLvExp();
+		setFoodSpec();
+		goWallTop = GameObject.Find("WallTop");
+		goWallDown = GameObject.Find("WallDown");
+		setCharaPosData();
+	}
+	
 	#region プロパティ着手メソッド(ゲームに必要な情報)
 	//===============================
 	//情報系メソッド
