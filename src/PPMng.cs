@@ -283,6 +283,7 @@ public class PPMng : MonoBehaviour
 		iNowlv = 1;
 		iOpeningState = 0;
 		iNowExp = 0;
+		strEndingState = string.Empty;
 	}
 	
 	public void getPPReview()

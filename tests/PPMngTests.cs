@@ -120,6 +120,7 @@ public class PPMngTests
 		gcPP.setPPeview();
 		
 		gcPP.setPPResetGameData();
+		Assert.Equal(string.Empty, gcPP.strEndingState);
 		
 		PPMng gcLoaded = reload();
 		gcLoaded.getPPNowLv();
